@@ -206,7 +206,7 @@ namespace Model
         {
             bool result = false;
 
-            result = true;
+            result = Math.Abs(x - point.x) < 1e-6 && Math.Abs(y - point.y) < 1e-6 && Math.Abs(z - point.z) < 1e-6;
 
             return result;
         }
@@ -313,6 +313,14 @@ namespace Model
         Angle = 4,
         I=5,
         Pipe=6
+    }
+
+    //单元类型
+    public enum eElemType
+    {
+        Frame = 1,
+        Shell = 2,
+        Solid = 3
     }
 
     public class AElement
