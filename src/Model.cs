@@ -204,11 +204,7 @@ namespace Model
 
         public bool IsEqual(ANode point)
         {
-            bool result = false;
-
-            result = Math.Abs(x - point.x) < 1e-6 && Math.Abs(y - point.y) < 1e-6 && Math.Abs(z - point.z) < 1e-6;
-
-            return result;
+            return Math.Abs(x - point.x) < 1e-6 && Math.Abs(y - point.y) < 1e-6 && Math.Abs(z - point.z) < 1e-6;
         }
     }
 
