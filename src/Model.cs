@@ -229,8 +229,7 @@ namespace Model
 
         public String ToSecNameVector()
         {
-            String strSecName = Name + "_" + SecNum.ToString();
-            return strSecName;
+            return Name + "_" + SecNum.ToString();
         }
     }
 
